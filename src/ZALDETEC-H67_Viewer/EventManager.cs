@@ -19,6 +19,7 @@ namespace MPlayer_FormVer
 		#region Event Handler
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			if (e.CloseReason == CloseReason.ApplicationExitCall) return; // 下の Application.Exit からの再入 (Mono は再入を止めない)
 			DeleteExtraThumbs();
 
 			new XmlParser().WriteXml(Settings);

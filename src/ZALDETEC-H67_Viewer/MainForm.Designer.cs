@@ -1270,6 +1270,8 @@ namespace MPlayer_FormVer
 		private System.Windows.Forms.FolderBrowserDialog folderDialog;
 		private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem seleDirMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem settingMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem recorderSettingMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem exitAppMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem versionMenuItem;

@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using MPlayer_FormVer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZALDETEC_H67_Viewer.Tests
+{
+	// Every Windows Forms call of the tests runs on one STA thread, as in the program.
+	static class Ui
+	{
+		private static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+		private static readonly Lazy<Thread> thread = new Lazy<Thread>(() =>
+		{
+			// settings.xml, MF.log and thumbs/ go to a scratch folder (AppFilesPath = XDG_CONFIG_HOME/ZALDETEC-H67_Viewer under Mono)
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", NewDir());
+			Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+			t.SetApartmentState(ApartmentState.STA);
+			t.Start();
+			return t;
+		});
+		private static MainForm main;
+
+		public static void Run(Action action)
+		{
+			Exception error = null;
+			using (ManualResetEventSlim done = new ManualResetEventSlim())
+			{
+				_ = thread.Value;
+				queue.Add(() => { try { action(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
+				done.Wait();
+			}
+			if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+		}
+
+		// The main window as Program builds it, shown (MainForm_Load joins the play list window); a new one when a test closed it.
+		public static MainForm Main
+		{
+			get
+			{
+				if (main == null || main.IsDisposed || MainForm.Instance != main)
+				{
+					main = new MainForm(null);
+					main.Show();
+					Pump(300);
+				}
+				return main;
+			}
+		}
+
+		// Lets the UI thread handle its events (timers, painting) for ms milliseconds.
+		public static void Pump(int ms)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		public static bool PumpUntil(Func<bool> condition, int ms = 10000)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!condition() && sw.ElapsedMilliseconds < ms)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			return condition();
+		}
+
+		public static string NewDir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "zh67-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		// A private member of the program's own classes, as the program uses it.
+		public static T Get<T>(object obj, string name)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+			FieldInfo f = obj.GetType().GetField(name, flags);
+			return (T)(f != null ? f.GetValue(obj) : obj.GetType().GetProperty(name, flags).GetValue(obj));
+		}
+
+		public static object Call(object obj, string name, params object[] args)
+		{
+			MethodInfo m = obj.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+				.First(mi => mi.Name == name && mi.GetParameters().Length == args.Length);
+			try { return m.Invoke(obj, args); }
+			catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+		}
+	}
+}
