@@ -207,7 +207,7 @@ namespace DsPlayer
 		{
 			base.OnPaint(e);
 			if (CurrentIndex < 0) return;
-			string text = string.Format("{0}\n{1} {2:f1}/{3:f1}s x{4} ({5:f2}, {6:f2})", Path.GetFileName(FilePath[0]), PlayState, PlayPosition, MediaLength, Multi, CenterRateX, CenterRateY);
+			string text = string.Format("{0}\n{1} {2:f1}/{3:f1}s rate {4} zoom x{5} ({6:f2}, {7:f2})", Path.GetFileName(FilePath[0]), PlayState, PlayPosition, MediaLength, Rate, Multi, CenterRateX, CenterRateY);
 			using (Brush b = new SolidBrush(ForeColor)) e.Graphics.DrawString(text, Font, b, 4, 4);
 		}
 		#endregion View
