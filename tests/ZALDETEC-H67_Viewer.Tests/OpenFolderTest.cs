@@ -31,6 +31,8 @@ namespace ZALDETEC_H67_Viewer.Tests
 			Ui.Run(() =>
 			{
 				MainForm main = Ui.Main;
+				string thumbs = Path.Combine(main.AppFilesPath, "thumbs");
+				int thumbCount = Directory.Exists(thumbs) ? Directory.GetFiles(thumbs, "*.jpg").Length : 0;
 				main.RefreshPlayList(card);
 				PlayListWindow list = Ui.Get<PlayListWindow>(main, "playlistWindow");
 
@@ -38,7 +40,7 @@ namespace ZALDETEC_H67_Viewer.Tests
 				Assert.Equal(new[] { m, a, x }, list.FilePaths);
 				Assert.Equal(3, list.FileList.Rows.Cast<DataGridViewRow>().Count());
 				Assert.Single(Ui.Get<Dictionary<string, DCFInfo>>(main, "pictureLists"));
-				Assert.Single(Directory.GetFiles(Path.Combine(main.AppFilesPath, "thumbs"), "*.jpg"));
+				Assert.Equal(thumbCount + 1, Directory.GetFiles(thumbs, "*.jpg").Length);
 				List<EventData> events = Ui.Get<List<EventData>>(main, "eventDatas");
 				Assert.Equal(EventData.KIND.MANUAL, Assert.Single(events).Kind);
 				Assert.Equal(m, events[0].FilePath);

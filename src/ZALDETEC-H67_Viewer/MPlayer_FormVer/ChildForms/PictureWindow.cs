@@ -13,6 +13,7 @@ namespace MPlayer_FormVer.ChildForms
 	{
 		private readonly PictureBox pb;
 		private Image picture;
+		private bool fullScreen;
 
 		public PictureWindow()
 		{
@@ -33,7 +34,16 @@ namespace MPlayer_FormVer.ChildForms
 		public int Multi { get; set; }
 		public double CenterRateX { get; set; }
 		public double CenterRateY { get; set; }
-		public bool FullScreen { get; set; }
+		public bool FullScreen
+		{
+			get { return fullScreen; }
+			set
+			{
+				fullScreen = value;
+				// 子ウィンドウから最上位になったとき、ウィンドウを作り直して画面に出す (Mono は作り直さない)
+				if (value && TopLevel && IsHandleCreated) RecreateHandle();
+			}
+		}
 
 		internal Image DisplayedImage { get { return pb.Image; } }
 
