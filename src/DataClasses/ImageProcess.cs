@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Linq;
 
 namespace MPlayer_FormVer.DataClass
@@ -99,7 +98,7 @@ namespace MPlayer_FormVer.DataClass
 				}
 				return true;
 			}
-			catch (Exception ex) when (ex is ExternalException || ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException)
+			catch (Exception) // GDI+ (Mono: System.Exception) やファイルのエラー
 			{
 				return false;
 			}
