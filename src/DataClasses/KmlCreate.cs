@@ -92,7 +92,7 @@ namespace MPlayer_FormVer.DataClass
 		// KML の座標は 経度,緯度,高度
 		private static string Coord(LocationData d)
 		{
-			return string.Format(CultureInfo.InvariantCulture, "{0:R},{1:R},0", d.Lon, d.Lat);
+			return string.Format(CultureInfo.InvariantCulture, "{0:0.#######},{1:0.#######},0", d.Lon, d.Lat);
 		}
 	}
 }
