@@ -43,7 +43,7 @@ namespace MPlayer_FormVer.ChildForms
 			settingPanel = new Panel() { Location = new Point(0, 0), Size = new Size(560, 380) };
 			fileList = new CheckedListBox() { Location = new Point(10, 10), Size = new Size(540, 200), CheckOnClick = true };
 			foreach (DCFInfo f in files) fileList.Items.Add(RelativePath(f.FilePath), true);
-			fileList.ItemCheck += (s, e) => BeginInvoke((Action)UpdateSpace);
+			fileList.ItemCheck += (s, e) => { if (IsHandleCreated) BeginInvoke((Action)UpdateSpace); };
 			Button checkAll = new Button() { Text = Resources.STRING_CHECK_ALL, Location = new Point(10, 214), Size = new Size(130, 26) };
 			Button uncheckAll = new Button() { Text = Resources.STRING_UNCHECK_ALL, Location = new Point(146, 214), Size = new Size(130, 26) };
 			checkAll.Click += (s, e) => SetAllChecked(true);
