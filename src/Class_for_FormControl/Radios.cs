@@ -55,7 +55,11 @@ namespace MPlayer_FormVer.Class_for_FormControl
 		public int ChIndex
 		{
 			get { return Array.FindIndex(radios, r => r.Checked); }
-			set { radios[value].Checked = true; }
+			set
+			{
+				if (value >= 0) radios[value].Checked = true;
+				else foreach (RadioButton r in radios) r.Checked = false;
+			}
 		}
 
 		[Description("ボタンの文字列")]

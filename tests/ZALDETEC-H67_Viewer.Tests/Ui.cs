@@ -78,6 +78,26 @@ namespace ZALDETEC_H67_Viewer.Tests
 			return condition();
 		}
 
+		// Answers every message box that opens while action runs with its first button (Yes / OK), and returns their texts.
+		public static System.Collections.Generic.List<string> AnswerMessageBoxes(Action action)
+		{
+			var texts = new System.Collections.Generic.List<string>();
+			using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 50 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+					{
+						texts.Add(Get<string>(box, "msgbox_text"));
+						box.Controls.OfType<Button>().OrderBy(b => b.Left).First().PerformClick();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return texts;
+		}
+
 		public static string NewDir()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "zh67-" + Guid.NewGuid().ToString("N"));
