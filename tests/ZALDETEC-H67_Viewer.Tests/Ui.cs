@@ -21,7 +21,11 @@ namespace ZALDETEC_H67_Viewer.Tests
 		private static readonly Lazy<Thread> thread = new Lazy<Thread>(() =>
 		{
 			// settings.xml, MF.log and thumbs/ go to a scratch folder (AppFilesPath = XDG_CONFIG_HOME/ZALDETEC-H67_Viewer under Mono)
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", NewDir());
+			string config = NewDir();
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+			// the update check at start asks this machine, where nothing answers
+			Directory.CreateDirectory(Path.Combine(config, "ZALDETEC-H67_Viewer"));
+			File.WriteAllText(Path.Combine(config, "ZALDETEC-H67_Viewer", "settings.xml"), "<Settings><UpdUrl>" + LocalServer.Closed("ver.xml") + "</UpdUrl></Settings>");
 			Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
 			t.SetApartmentState(ApartmentState.STA);
 			t.Start();

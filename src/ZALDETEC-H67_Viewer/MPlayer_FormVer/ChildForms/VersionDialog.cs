@@ -26,6 +26,7 @@ namespace MPlayer_FormVer.ChildForms
 			{
 				Multiline = true,
 				ReadOnly = true,
+				TabStop = false,
 				ScrollBars = ScrollBars.Vertical,
 				Location = new Point(12, 88),
 				Size = new Size(456, 226),
