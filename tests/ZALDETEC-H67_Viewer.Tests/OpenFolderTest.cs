@@ -62,6 +62,21 @@ namespace ZALDETEC_H67_Viewer.Tests
 		}
 
 		[Fact]
+		public void DroppedDcimFolderOpensTheCardRoot()
+		{
+			string card = Ui.NewDir();
+			Card.Mp4(Path.Combine(card, "DCIM", "NORMAL", "A0001.MP4"), 3);
+			Ui.Run(() =>
+			{
+				MainForm main = Ui.Main;
+				DataObject data = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(card, "DCIM") });
+				Ui.Call(main, "Panel_DragDrop", main.Panel_mediaPlayer, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal(card, main.BaseFolder);
+				Assert.Single(Ui.Get<PlayListWindow>(main, "playlistWindow").FilePaths);
+			});
+		}
+
+		[Fact]
 		public void EmptyFolderOpensWithEmptyLists()
 		{
 			string card = Ui.NewDir();

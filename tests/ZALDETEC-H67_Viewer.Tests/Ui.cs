@@ -39,7 +39,17 @@ namespace ZALDETEC_H67_Viewer.Tests
 			using (ManualResetEventSlim done = new ManualResetEventSlim())
 			{
 				_ = thread.Value;
-				queue.Add(() => { try { action(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
+				queue.Add(() =>
+				{
+					try { action(); }
+					catch (Exception ex) { error = ex; }
+					finally
+					{
+						// no test's playback runs on into the next test
+						if (main != null && !main.IsDisposed) main.Player.Stop();
+						done.Set();
+					}
+				});
 				done.Wait();
 			}
 			if (error != null) ExceptionDispatchInfo.Capture(error).Throw();

@@ -49,16 +49,16 @@ namespace ZALDETEC_H67_Viewer.Tests
 		public void SameVersionBadFileOrNoAnswerFindsNothing()
 		{
 			using (LocalServer server = new LocalServer("ver.xml", versions))
-			using (LocalServer bad = new LocalServer("ver.xml", "<versions><model name=\"A0\" version=\"x\""))
 			{
 				Ui.Run(() =>
 				{
 					Assert.False(Check(new UpdateChecker(), server.Url, "C2"));
 					Assert.False(Check(new UpdateChecker(), server.Url, "Z9"));
-					Assert.False(Check(new UpdateChecker(), bad.Url, "A0"));
-					Assert.False(Check(new UpdateChecker(), LocalServer.Closed("ver.xml"), "A0"));
 				});
 			}
+			using (LocalServer bad = new LocalServer("ver.xml", "<versions><model name=\"A0\" version=\"x\""))
+				Ui.Run(() => Assert.False(Check(new UpdateChecker(), bad.Url, "A0")));
+			Ui.Run(() => Assert.False(Check(new UpdateChecker(), LocalServer.Closed("ver.xml"), "A0")));
 		}
 
 		[Fact]
