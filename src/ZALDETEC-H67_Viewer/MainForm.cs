@@ -117,6 +117,7 @@ namespace MPlayer_FormVer
 
             mainForm = this;
             Application.AddMessageFilter(this);
+            Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadEx);
 
             AppFilesPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZALDETEC-H67_Viewer");
 
