@@ -331,6 +331,8 @@ namespace MPlayer_FormVer
 
         private static void Application_ThreadEx(object sender, ThreadExceptionEventArgs e)
         {
+            Log.Write(e.Exception.ToString());
+            MessageBox.Show(e.Exception.Message);
         }
 
         private void MainForm_Load(object sender, EventArgs e)

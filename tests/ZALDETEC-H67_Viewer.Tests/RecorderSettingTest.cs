@@ -26,6 +26,9 @@ namespace ZALDETEC_H67_Viewer.Tests
 			new byte[] { 3, 0, 4, 2, 3, 0, 1, 0, 0 }.CopyTo(b, 16);
 			// guidance, playback volume; normal, manual, event rec time; resolution, HDR; picture period, count; notify
 			b[26] = 1; b[27] = 7; b[28] = 2; b[29] = 0; b[30] = 2; b[31] = 1; b[32] = 1; b[34] = 3; b[35] = 2; b[36] = 1;
+			// the recorder's version and diagnostic data, which OK writes back as read
+			"1.05".Select(c => (byte)c).ToArray().CopyTo(b, 128);
+			Enumerable.Range(1, 32).Select(i => (byte)i).ToArray().CopyTo(b, 160);
 			b[15] = Checksum(b);
 			return b;
 		}

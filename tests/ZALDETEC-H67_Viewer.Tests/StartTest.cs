@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -37,6 +38,19 @@ namespace ZALDETEC_H67_Viewer.Tests
 				Assert.Equal(37, second.GetMediaPlayerVolume());
 				Assert.Equal("/backups", second.Settings.BackupPath);
 				second.Dispose();
+			});
+		}
+
+		[Fact]
+		public void ExceptionInAnEventHandlerIsLoggedAndShown()
+		{
+			Ui.Run(() =>
+			{
+				MainForm main = Ui.Main;
+				var messages = Ui.AnswerMessageBoxes(() => Application.OnThreadException(new InvalidOperationException("handler failed")));
+				Assert.Contains("handler failed", messages);
+				Assert.Contains("System.InvalidOperationException: handler failed", File.ReadAllText(Path.Combine(main.AppFilesPath, "MF.log")));
+				Assert.True(main.Visible);
 			});
 		}
 	}

@@ -54,6 +54,9 @@ namespace MPlayer_FormVer.ChildForms
 		private string fileLocation;
 		private string filePath;
 		private string filePath_old;
+		// 読み込んだドライブのバージョン、不具合情報 (保存時にそのまま書き戻す)
+		private string drvVersion;
+		private byte[] diagnoctic;
 
 		#endregion
 
@@ -451,6 +454,9 @@ namespace MPlayer_FormVer.ChildForms
 
 				barsGuidanceVolume.Value = readParam.GuidanceVolume;
 				barsPbVolume.Value = readParam.PlayVolume;
+
+				drvVersion = readParam.DrvVersion;
+				diagnoctic = readParam.Diagnoctic;
 			}
 			catch
 			{
@@ -489,6 +495,9 @@ namespace MPlayer_FormVer.ChildForms
 
 					GuidanceVolume = barsGuidanceVolume.Value,
 					PlayVolume = barsPbVolume.Value,
+
+					DrvVersion = drvVersion,
+					Diagnoctic = diagnoctic,
 				};
 				var ret = setParam.SaveSetting(filePath_); //取り出した設定値を保存処理
 				return 0 == ret;
