@@ -136,15 +136,15 @@ namespace MPlayer_FormVer
 		{
 			if (vCtrl == null || vCtrl.IsDisposed)
 			{
-				Size size2 = new Size(40, 120);
+				Size size = new Size(40, 120);
 				vCtrl = new VolumeCtrl();
 				vCtrl.StartPosition = FormStartPosition.Manual;
 				this.AddOwnedForm(vCtrl);
 
 				Point pos = button_Vol.PointToScreen(new Point(0, 0));
-				vCtrl.SetDesktopLocation(pos.X + (button_Vol.Width - size2.Width) / 2, pos.Y - size2.Height);
+				vCtrl.SetDesktopLocation(pos.X + (button_Vol.Width - size.Width) / 2, pos.Y - size.Height);
 				vCtrl.Show();
-				vCtrl.Size = size2;
+				vCtrl.Size = size;
 
 			}
 			else
@@ -616,7 +616,7 @@ namespace MPlayer_FormVer
 
 		#region Functions for Player Control
 
-		void WMP_MediaChange(object sender, EventArgs e)
+		void Player_MediaChanged(object sender, EventArgs e)
 		{
 			GetMediaLength();
 			player.Rate = playbackSpeed;
@@ -626,7 +626,7 @@ namespace MPlayer_FormVer
 
 			previousFilePath = curFile;
 
-			GettDataOfCurrentCED(curFile);
+			GetDataOfCurrentCED(curFile);
 			playlistWindow.ChangeVideoSelection(curFile);
 
 			// リストビューのスクロール追従
@@ -643,7 +643,7 @@ namespace MPlayer_FormVer
 			}
 		}
 
-		void WMP_StatusChange(object sender, EventArgs e)
+		void Player_StatusChanged(object sender, EventArgs e)
 		{
 			player.SetDrawPosition();
 			VideoPlayer.PLAYSTATE ps = player.PlayState;

@@ -104,7 +104,7 @@ namespace MPlayer_FormVer
 			SetLabelInfo(null);
 		}
 
-		private void GettDataOfCurrentCED(string fileName_)
+		private void GetDataOfCurrentCED(string fileName_)
 		{
 			string cedName;
 			if (videoLists.ContainsKey(fileName_))

@@ -261,8 +261,8 @@ namespace MPlayer_FormVer
             Log.Write("Chart setting OK");
             // media player
             player = new VideoPlayer(panel_MediaPlayer, (DsPlayer.LogWriter.OUTPUT_DEST)settings.DebugOut, Path.Combine(AppFilesPath, "DSP.log"));
-            player.MediaChanged += new EventHandler(WMP_MediaChange);
-            player.StatusChanged += new EventHandler(WMP_StatusChange);
+            player.MediaChanged += new EventHandler(Player_MediaChanged);
+            player.StatusChanged += new EventHandler(Player_StatusChanged);
             player.MediaErrorOccured += new EventHandler(MediaErrorOccured);
             player.Volume = (double)Settings.Volume;
             player.PlayerScreen = VideoPlayer.PLAYERSCREEN.SINGLE;
@@ -338,7 +338,7 @@ namespace MPlayer_FormVer
         private void MainForm_Load(object sender, EventArgs e)
         {
             // !!! app start up !!!
-            GetRemovalDrives();
+            GetRemovableDrives();
             Log.Write("Removal Drives has been retrieved");
 
             label_PlayState.Text = Resources.STRING_MEDIA_UNLOAD;

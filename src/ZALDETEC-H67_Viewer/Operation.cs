@@ -60,16 +60,16 @@ namespace MPlayer_FormVer
 				if (lEvent == SHCNE.SHCNE_DRIVEREMOVED || lEvent == SHCNE.SHCNE_DRIVEADD)
 				{
 					if (!System.IO.Directory.Exists(baseFolder)) RefreshPlayList(string.Empty);
-					GetRemovalDrives();
+					GetRemovableDrives();
 					return;
 				}
 				else if (lEvent == SHCNE.SHCNE_MEDIAINSERTED || lEvent == SHCNE.SHCNE_MEDIAREMOVED)
 				{
 					if (!System.IO.Directory.Exists(baseFolder)) RefreshPlayList(string.Empty);
 
-					SHNOTIFYSTRUCT shNtfyStruc2 = (SHNOTIFYSTRUCT)Marshal.PtrToStructure(m.WParam, typeof(SHNOTIFYSTRUCT));
+					SHNOTIFYSTRUCT shNotifyStruct = (SHNOTIFYSTRUCT)Marshal.PtrToStructure(m.WParam, typeof(SHNOTIFYSTRUCT));
 					StringBuilder strBldr = new StringBuilder(String.Empty);
-					SHGetPathFromIDList((IntPtr)shNtfyStruc2.DwItem1, strBldr);
+					SHGetPathFromIDList((IntPtr)shNotifyStruct.DwItem1, strBldr);
 					DriveInfo di = new DriveInfo(strBldr.ToString());
 					int i = ReturnComboboxIndex(this.comboBox_Drives, strBldr.ToString().Substring(0, 2));
 					if (i != -1)
@@ -112,7 +112,7 @@ namespace MPlayer_FormVer
 			return -1;
 		}
 
-		void GetRemovalDrives()
+		void GetRemovableDrives()
 		{
 			comboBox_Drives.SelectedIndexChanged -= ComboBox_Drives_SelectedIndexChanged;
 

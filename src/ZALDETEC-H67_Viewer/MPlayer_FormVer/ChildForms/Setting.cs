@@ -56,7 +56,7 @@ namespace MPlayer_FormVer.ChildForms
 		private string filePath_old;
 		// 読み込んだドライブのバージョン、不具合情報 (保存時にそのまま書き戻す)
 		private string drvVersion;
-		private byte[] diagnoctic;
+		private byte[] diagnostic;
 
 		#endregion
 
@@ -145,7 +145,7 @@ namespace MPlayer_FormVer.ChildForms
 			barsParkRecSense.ValueChanged += TrackBar_ParkRecSense_ValueChanged;
 			barsEventRecSense.ValueChanged += TrackBar_EventRecSense_ValueChanged;
 			barsGuidanceVolume.ValueChanged += TrackBarGuidance_ValueChanged;
-			barsPbVolume.ValueChanged += TrackBarBuzzer_ValueChanged;
+			barsPbVolume.ValueChanged += TrackBarPlayback_ValueChanged;
 			//チェック状態が変化したのイベントハンドラを追加　
 			radioVideoResolution.CheckedChanged += Radios_VideoResolution_CheckedChanged;
 			radioHdrRec.CheckedChanged += Radios_HdrRec_CheckedChanged;
@@ -324,7 +324,7 @@ namespace MPlayer_FormVer.ChildForms
 			}
 		}
 
-		private void TrackBarBuzzer_ValueChanged(object sender_, EventArgs e_)
+		private void TrackBarPlayback_ValueChanged(object sender_, EventArgs e_)
 		{
 			barsPbVolume.LabelLeft = barsPbVolume.Value == 0 ?
 				Resources.STRING_PLAYBACK_VOLUME_OFF : barsPbVolume.Value.ToString();
@@ -456,7 +456,7 @@ namespace MPlayer_FormVer.ChildForms
 				barsPbVolume.Value = readParam.PlayVolume;
 
 				drvVersion = readParam.DrvVersion;
-				diagnoctic = readParam.Diagnoctic;
+				diagnostic = readParam.Diagnoctic;
 			}
 			catch
 			{
@@ -497,7 +497,7 @@ namespace MPlayer_FormVer.ChildForms
 					PlayVolume = barsPbVolume.Value,
 
 					DrvVersion = drvVersion,
-					Diagnoctic = diagnoctic,
+					Diagnoctic = diagnostic,
 				};
 				var ret = setParam.SaveSetting(filePath_); //取り出した設定値を保存処理
 				return 0 == ret;
