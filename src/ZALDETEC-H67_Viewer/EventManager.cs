@@ -271,7 +271,7 @@ namespace MPlayer_FormVer
 			int margin = 12;
 			int x = e.X - margin;
 			int barWidth = trackBarPlayPosition.Width - margin * 2;
-			double valuePerPixel = (double)trackBarPlayPosition.Maximum / (double)barWidth;
+			double valuePerPixel = (double)trackBarPlayPosition.Maximum / barWidth;
 			int value = (int)(x * valuePerPixel);
 			value = Math.Min(value, trackBarPlayPosition.Maximum);
 			value = Math.Max(value, trackBarPlayPosition.Minimum);
@@ -305,7 +305,7 @@ namespace MPlayer_FormVer
 		private void MainForm_Move_or_Resize(object sender, EventArgs e)
 		{
 			if (player != null)
-				((Control)player).Refresh();
+				player.Refresh();
 		}
 
 		private void Panel_LeftRegion_Resize(object sender, EventArgs e)
@@ -475,8 +475,8 @@ namespace MPlayer_FormVer
 			using (var img = player.GetPicture(string.Empty))
 			{
 				if (img == null) return false;
-				int width = Math.Min(panel_MediaPlayer.Width, (int)(panel_MediaPlayer.Height * (double)img.Width / (double)img.Height));
-				int height = Math.Min(panel_MediaPlayer.Height, (int)(panel_MediaPlayer.Width * (double)img.Height / (double)img.Width));
+				int width = Math.Min(panel_MediaPlayer.Width, (int)(panel_MediaPlayer.Height * (double)img.Width / img.Height));
+				int height = Math.Min(panel_MediaPlayer.Height, (int)(panel_MediaPlayer.Width * (double)img.Height / img.Width));
 				newImg = new Bitmap(width, height);
 				using (Graphics g = Graphics.FromImage(newImg))
 				{

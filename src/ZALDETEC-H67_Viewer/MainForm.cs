@@ -178,8 +178,8 @@ namespace MPlayer_FormVer
             int n = 72;
             for (int i = 0; i < n; ++i)
             {
-                CurrentMarkers.Add(ImageProcess.GetBase64FromImage(ImageProcess.RotateBmp(bmp, (float)(i * (360f / n))), ImageFormat.Png));
-                CurrentMarkerGmap_Disable.Add(ImageProcess.GetBase64FromImage(ImageProcess.RotateBmp(bmpDis, (float)(i * (360f / n))), ImageFormat.Png));
+                CurrentMarkers.Add(ImageProcess.GetBase64FromImage(ImageProcess.RotateBmp(bmp, i * (360f / n)), ImageFormat.Png));
+                CurrentMarkerGmap_Disable.Add(ImageProcess.GetBase64FromImage(ImageProcess.RotateBmp(bmpDis, i * (360f / n)), ImageFormat.Png));
             }
             bmp.Dispose(); bmpDis.Dispose();
             bmpDis = null; bmp = null;
@@ -224,10 +224,8 @@ namespace MPlayer_FormVer
             var axisXD = chartAccel.ChartAreas[0].AxisX;
             var axisYR = chartAccel.ChartAreas[0].AxisY2;
             var axisXU = chartAccel.ChartAreas[0].AxisX2;
-            var axY1 = chartAccel.ChartAreas[0].AxisY;
-            var axY2 = chartAccel.ChartAreas[0].AxisY2;
             chartAccel.ChartAreas[0].AxisY.MajorTickMark.LineColor = chartAccel.ChartAreas[0].AxisY2.MajorTickMark.LineColor = Color.FromArgb(0xff, 149, 149, 149);
-            axY2.TitleForeColor = axY1.TitleForeColor = axisXU.LineColor = axisYR.LineColor = axisYL.LineColor = axisXD.LineColor = Color.FromArgb(0xff, 149, 149, 149);
+            axisYR.TitleForeColor = axisYL.TitleForeColor = axisXU.LineColor = axisYR.LineColor = axisYL.LineColor = axisXD.LineColor = Color.FromArgb(0xff, 149, 149, 149);
             chartAccel.ChartAreas[0].AxisY.MajorTickMark.Size = chartAccel.ChartAreas[0].AxisY2.MajorTickMark.Size = 0.4f;
             chartAccel.ChartAreas[0].AxisY.Crossing = chartAccel.ChartAreas[0].AxisY2.Crossing = 0;
             float val = 8.5f;
@@ -235,24 +233,18 @@ namespace MPlayer_FormVer
             chartAccel.ChartAreas[0].AxisY.TitleFont = chartAccel.ChartAreas[0].AxisY2.TitleFont = new Font("Arial", val);
             chartAccel.ChartAreas[0].AxisY.Title = Resources.STRING_G;
             chartAccel.ChartAreas[0].AxisY2.Title = Settings.SpeedUnit ? Resources.STRING_SP_MILE : Resources.STRING_SP;
-            var axYl = chartAccel.ChartAreas[0].AxisY;
-            var axYr = chartAccel.ChartAreas[0].AxisY2;
-            axYr.TitleAlignment = axYl.TitleAlignment = StringAlignment.Near;
+            axisYR.TitleAlignment = axisYL.TitleAlignment = StringAlignment.Near;
             chartAccel.ChartAreas[0].AxisY.Interval = 0.5;
             chartAccel.ChartAreas[0].AxisY2.Interval = 20;
-            var axGl = chartAccel.ChartAreas[0].AxisY.MajorGrid;
-            var axGr = chartAccel.ChartAreas[0].AxisY2.MajorGrid;
             chartAccel.ChartAreas[0].AxisX.MajorGrid.Enabled = chartAccel.ChartAreas[0].AxisX2.MajorGrid.Enabled = false;
-            axGr.Enabled = false;
-            axGl.Enabled = false;
+            axisYR.MajorGrid.Enabled = false;
+            axisYL.MajorGrid.Enabled = false;
             chartAccel.Series[0].ChartType = chartAccel.Series[1].ChartType = chartAccel.Series[2].ChartType = chartAccel.Series[3].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
             chartAccel.Series[3].YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
-            var axL = chartAccel.ChartAreas[0].AxisY.LabelStyle;
-            chartAccel.ChartAreas[0].AxisY2.LabelStyle.Enabled = axL.Enabled = true;
+            chartAccel.ChartAreas[0].AxisY2.LabelStyle.Enabled = chartAccel.ChartAreas[0].AxisY.LabelStyle.Enabled = true;
             chartAccel.ChartAreas[0].AxisY.LabelStyle.ForeColor = chartAccel.ChartAreas[0].AxisY2.LabelStyle.ForeColor = Color.FromArgb(0xff, 149, 149, 149);
             chartAccel.ChartAreas[0].AxisY.LabelStyle.Font = chartAccel.ChartAreas[0].AxisY2.LabelStyle.Font = new Font("Arial", val);
-            var axX = chartAccel.ChartAreas[0].AxisX.LabelStyle;
-            chartAccel.ChartAreas[0].AxisX2.LabelStyle.Enabled = axX.Enabled = false;
+            chartAccel.ChartAreas[0].AxisX2.LabelStyle.Enabled = chartAccel.ChartAreas[0].AxisX.LabelStyle.Enabled = false;
             labelGXInfo.ForeColor = chartAccel.Series[0].Color = Color.FromArgb(0xff, 106, 236, 247);
             labelGYInfo.ForeColor = chartAccel.Series[1].Color = Color.FromArgb(0xff, 139, 153, 255);
             labelGZInfo.ForeColor = chartAccel.Series[2].Color = Color.FromArgb(0xff, 248, 153, 144);
@@ -264,7 +256,7 @@ namespace MPlayer_FormVer
             player.MediaChanged += new EventHandler(Player_MediaChanged);
             player.StatusChanged += new EventHandler(Player_StatusChanged);
             player.MediaErrorOccured += new EventHandler(MediaErrorOccured);
-            player.Volume = (double)Settings.Volume;
+            player.Volume = Settings.Volume;
             player.PlayerScreen = VideoPlayer.PLAYERSCREEN.SINGLE;
             player.VRenderModeFront = Settings.VRender;
             Log.Write("Media Palyer setting OK");
