@@ -16,6 +16,7 @@ namespace MPlayer_FormVer.Class_for_FormControl
         private readonly int topMargin = 14;
         private readonly int trackBarHeight = 32;
         private string toolTipTxt;
+        private ToolTip _toolTip;
         private readonly System.Drawing.Size toolTipSize = new System.Drawing.Size(30, 16);
         private readonly System.Drawing.Size labelSize = new System.Drawing.Size(50, 23);
 
@@ -104,7 +105,7 @@ namespace MPlayer_FormVer.Class_for_FormControl
                 if (!string.IsNullOrEmpty(value))
                 {
                     this.toolTipTxt = value;
-                    var _toolTip = new ToolTip() { AutoPopDelay = 10000 };
+                    _toolTip = _toolTip ?? new ToolTip() { AutoPopDelay = 10000 };
                     _toolTip.SetToolTip(this.picBox_Picture_OverWrite, value);
                 }
             }

@@ -23,6 +23,7 @@ namespace MPlayer_FormVer.Class_for_FormControl
 		private readonly ToolTip invalidToolTip = new ToolTip();
 		private int count = maxCount;
 		private string toolTipTxt;
+		private ToolTip _toolTip;
 
 		#endregion フィールド
 		#region プロパティ
@@ -81,7 +82,7 @@ namespace MPlayer_FormVer.Class_for_FormControl
 				if (!string.IsNullOrEmpty(value))
 				{
 					toolTipTxt = value;
-					var _toolTip = new ToolTip() { AutoPopDelay = 10000 };
+					_toolTip = _toolTip ?? new ToolTip() { AutoPopDelay = 10000 };
 					_toolTip.SetToolTip(picBox_Help, value);
 				}
 			}

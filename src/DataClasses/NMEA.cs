@@ -176,7 +176,7 @@ namespace MPlayer_FormVer.DataClass
                         if (words.Count() < 4 || this.LocDatas.Datas.Count < 5 || unsavedLines == 0) continue;
 
                         double x, y, z;
-                        if (StrParse.TryDouble(words[1], out x) & StrParse.TryDouble(words[2], out y) & !StrParse.TryDouble(words[3], out z))
+                        if (!(StrParse.TryDouble(words[1], out x) & StrParse.TryDouble(words[2], out y) & StrParse.TryDouble(words[3], out z)))
                             x = y = z = 0;
                         if (x > 999) x = 0;
                         if (y > 999) y = 0;

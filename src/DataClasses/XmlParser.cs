@@ -46,6 +46,14 @@ namespace MPlayer_FormVer.DataClass
 			{
 				return false;
 			}
+			catch (IOException)
+			{
+				return false;
+			}
+			catch (UnauthorizedAccessException)
+			{
+				return false;
+			}
 		}
 
 		public bool WriteXml(Settings settings)

@@ -180,7 +180,7 @@ namespace MPlayer_FormVer
 				do
 				{
 					Application.DoEvents();
-				} while (mapWindow.Browser.IsBusy && mapWindow.Browser.ReadyState != WebBrowserReadyState.Complete);
+				} while (mapWindow.Browser.IsBusy || mapWindow.Browser.ReadyState != WebBrowserReadyState.Complete);
 			}catch{ }
 
 			Maps.RemoveLayers(mapWindow.Browser);

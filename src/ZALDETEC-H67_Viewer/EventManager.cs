@@ -190,7 +190,7 @@ namespace MPlayer_FormVer
 			else if (playbackSpeed < 8)
 				buttonSpeed.PressedBackGroundImage = buttonSpeed.BackgroundImage = Resources.bt_X4_press;
 			else
-				buttonSpeed.BackgroundImage = Resources.bt_X8_press;
+				buttonSpeed.PressedBackGroundImage = buttonSpeed.BackgroundImage = Resources.bt_X8_press;
 		}
 
 		private void ButtonSpeed_MouseUp(object sender, MouseEventArgs e)
@@ -206,7 +206,7 @@ namespace MPlayer_FormVer
 			else if (playbackSpeed < 8)
 				buttonSpeed.NormalBackGroundImage = buttonSpeed.BackgroundImage = Resources.bt_X4;
 			else
-				buttonSpeed.BackgroundImage = Resources.bt_X8;
+				buttonSpeed.NormalBackGroundImage = buttonSpeed.BackgroundImage = Resources.bt_X8;
 		}
 
 		private void TrackBar_ValueChanged(object sender, EventArgs e)
@@ -492,7 +492,7 @@ namespace MPlayer_FormVer
 				sfd.AddExtension = true;
 				sfd.OverwritePrompt = true;
 
-				sfd.InitialDirectory = player.FilePath[0];
+				sfd.InitialDirectory = Path.GetDirectoryName(player.FilePath[0]);
 				double cTime = trackBarPlayPosition.Value;
 				DateTime dts;
 				if (!videoLists.ContainsKey(player.FilePath[0]))
@@ -511,9 +511,10 @@ namespace MPlayer_FormVer
 				sfd.FileName = fileName;
 				if (sfd.ShowDialog() == DialogResult.Cancel)
 				{
+					newImg.Dispose();
 					if (ps == VideoPlayer.PLAYSTATE.PLAY)
 					{
-						player.Pause();
+						player.Play();
 					}
 					return false;
 				}
@@ -525,7 +526,7 @@ namespace MPlayer_FormVer
 					{
 						bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
 						ms.Seek(0, System.IO.SeekOrigin.Begin);
-						pItem = Image.FromStream(ms).PropertyItems[0];
+						using (Image exifImg = Image.FromStream(ms)) pItem = exifImg.PropertyItems[0];
 					}
 				}
 
@@ -585,7 +586,7 @@ namespace MPlayer_FormVer
 
 				if (ps == VideoPlayer.PLAYSTATE.PLAY)
 				{
-					player.Pause();
+					player.Play();
 				}
 
 				try

@@ -88,6 +88,7 @@ namespace MPlayer_FormVer
 
 			player.ClearPlayList();
 			videoLists.Clear();
+			pictureLists.Clear();
 			chartData = new ChartData[0];
 			locationData = new LocationData[0];
 			initLocationDatas = new System.Collections.Generic.List<LocationDataSet>();
@@ -268,12 +269,14 @@ namespace MPlayer_FormVer
 				SizeF size;
 				size = g.MeasureString(((int)speed).ToString(), fnt);
 				g.DrawString(((int)speed).ToString(), fnt, Brushes.White, new Point((int)((textMap.Width - size.Width) / 2), (int)((textMap.Height - size.Height) / 2) + 1));
+				picBoxSpeedMeter.Image?.Dispose();
 				picBoxSpeedMeter.Image = ImageProcess.OverlayBmp(meter, new Bitmap[] { needle, textMap });
 			}
 		}
 
 		private void DrawScope(int index)
 		{
+			picboxScope.Image?.Dispose();
 			picboxScope.Image = ImageProcess.GetScopeImage(chartData, index, scopeMaxValue, picboxScope.Size);
 		}
 

@@ -95,7 +95,7 @@ namespace MPlayer_FormVer
             #endregion
 
             InitializeComponent();
-            FontMulti = 96f / Graphics.FromHwnd(Handle).DpiX;
+            using (Graphics g = Graphics.FromHwnd(Handle)) FontMulti = 96f / g.DpiX;
 
             // メニュー,ボタン文字を修正
             foreach (ToolStripMenuItem t in menuStrip.Items)

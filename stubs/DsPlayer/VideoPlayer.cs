@@ -135,7 +135,7 @@ namespace DsPlayer
 			SetState(PLAYSTATE.PLAY);
 		}
 
-		// 再生中は一時停止、一時停止中は再開
+		// 再生中は一時停止 (再開は Play)
 		public void Pause()
 		{
 			if (PlayState == PLAYSTATE.PLAY)
@@ -143,11 +143,6 @@ namespace DsPlayer
 				Advance();
 				timer.Stop();
 				SetState(PLAYSTATE.PAUSE);
-			}
-			else if (PlayState == PLAYSTATE.PAUSE)
-			{
-				StartClock();
-				SetState(PLAYSTATE.PLAY);
 			}
 		}
 

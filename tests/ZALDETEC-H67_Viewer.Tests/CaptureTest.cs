@@ -3,6 +3,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using DsPlayer;
+using MPlayer_FormVer;
 using MPlayer_FormVer.DataClass;
 using Xunit;
 
@@ -49,6 +52,36 @@ namespace ZALDETEC_H67_Viewer.Tests
 				}
 				Assert.False(ImageProcess.SaveFile(bmp, Path.Combine(dir, "missing", "a.png"), ImageFormat.Png, 90));
 			}
+		}
+
+		[Fact]
+		public void CancelledCaptureWhilePlayingPlaysOnAndTheDialogOpensInTheVideosFolder()
+		{
+			string card = Ui.NewDir();
+			Card.Mp4(Path.Combine(card, "DCIM", "NORMAL", "A0001.MP4"), 30);
+			Ui.Run(() =>
+			{
+				MainForm main = Ui.Main;
+				main.RefreshPlayList(card);
+				Assert.Equal(VideoPlayer.PLAYSTATE.PLAY, main.Player.PlayState);
+				string saveIn = null;
+				using (Timer timer = new Timer() { Interval = 50 })
+				{
+					// the save dialog (Mono's own form) is closed, which cancels it
+					timer.Tick += (s, e) =>
+					{
+						foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
+						{
+							saveIn = dialog.Controls.Cast<Control>().Single(c => c.GetType().Name == "DirComboBox").Text;
+							dialog.Close();
+						}
+					};
+					timer.Start();
+					Ui.Get<Button>(main, "button_Capt").PerformClick();
+				}
+				Assert.Equal("NORMAL", saveIn);
+				Assert.Equal(VideoPlayer.PLAYSTATE.PLAY, main.Player.PlayState);
+			});
 		}
 	}
 }

@@ -80,6 +80,8 @@ namespace ZALDETEC_H67_Viewer.Tests
 		public void EmptyFolderOpensWithEmptyLists()
 		{
 			string card = Ui.NewDir();
+			string pictures = Ui.NewDir();
+			Card.Jpg(Path.Combine(pictures, "DCIM", "PHOTO", "P0001.JPG"));
 			Ui.Run(() =>
 			{
 				MainForm main = Ui.Main;
@@ -88,6 +90,12 @@ namespace ZALDETEC_H67_Viewer.Tests
 				Assert.Empty(list.FilePaths);
 				Assert.Equal(VideoPlayer.PLAYSTATE.UNLOAD, main.Player.PlayState);
 				Assert.Empty(Ui.Get<List<EventData>>(main, "eventDatas"));
+
+				// a folder that can't be listed keeps no picture of the card before
+				main.RefreshPlayList(pictures);
+				Assert.Single(Ui.Get<List<string>>(list, "picturePaths"));
+				main.RefreshPlayList(Path.Combine(pictures, "missing"));
+				Assert.Empty(Ui.Get<List<string>>(list, "picturePaths"));
 			});
 		}
 
@@ -130,6 +138,7 @@ namespace ZALDETEC_H67_Viewer.Tests
 				Assert.Equal(0, nmea.ChartDatas.Datas[5].Speed);
 				Assert.False(bad.DirValid);
 				Assert.Equal(0.0, nmea.ChartDatas.Datas[5].YValue);
+				Assert.Equal(0.0, nmea.ChartDatas.Datas[5].XValue);
 				Assert.False(nmea.ChartDatas.Datas[10].SpeedValid);
 				Assert.False(nmea.LocDatas.Datas[10].LonLatValid);
 			});

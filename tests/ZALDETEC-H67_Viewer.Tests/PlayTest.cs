@@ -102,6 +102,14 @@ namespace ZALDETEC_H67_Viewer.Tests
 				Assert.Equal(new[] { 2, 4, 8, 0.5, 1, 2 }, rates);
 				speed.PerformClick(); speed.PerformClick(); speed.PerformClick(); speed.PerformClick();
 				Assert.Equal(1, main.Player.Rate);
+
+				// at 8x the pressed and the normal image are the 8x ones too
+				speed.PerformClick(); speed.PerformClick(); speed.PerformClick();
+				MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+				Ui.Call(main, "ButtonSpeed_MouseDown", speed, left);
+				Assert.Same(speed.BackgroundImage, ((OrginalButton)speed).PressedBackGroundImage);
+				Ui.Call(main, "ButtonSpeed_MouseUp", speed, left);
+				Assert.Same(speed.BackgroundImage, ((OrginalButton)speed).NormalBackGroundImage);
 			});
 		}
 

@@ -153,7 +153,7 @@ namespace MPlayer_FormVer.ChildForms
 		{
 			if (!Directory.Exists(folder)) return -1;
 			string full = Path.GetFullPath(folder);
-			DriveInfo drive = DriveInfo.GetDrives().Where(d => d.IsReady && full.StartsWith(d.RootDirectory.FullName, StringComparison.Ordinal))
+			DriveInfo drive = DriveInfo.GetDrives().Where(d => d.IsReady && full.StartsWith(d.RootDirectory.FullName, StringComparison.OrdinalIgnoreCase))
 				.OrderByDescending(d => d.RootDirectory.FullName.Length).FirstOrDefault();
 			return drive == null ? -1 : drive.AvailableFreeSpace;
 		}
